@@ -175,6 +175,7 @@ namespace GarraZo
             this.ribbonButtonReload.Name = "ribbonButtonReload";
             this.ribbonButtonReload.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButtonReload.SmallImage")));
             this.ribbonButtonReload.Text = "Reload";
+            this.ribbonButtonReload.Click += new System.EventHandler(this.btnReload_Click);
             this.ribbonButtonReload.DropDownItemClicked += new System.Windows.Forms.RibbonButton.RibbonItemEventHandler(this.ribbonButton1_DropDownItemClicked);
             // 
             // ribbonButtonSave

@@ -109,13 +109,11 @@ namespace WindowsFormsApp1
         private DataTable ReadFile(string path, string sep = ",")
         {
            
-            CsvConfiguration conf = new CsvConfiguration
+            CsvConfiguration conf = new CsvConfiguration(System.Globalization.CultureInfo.CurrentCulture)
             {
                 IgnoreBlankLines = true,
                 Delimiter = sep,
-                TrimFields = true,
-                TrimHeaders = true,
-                QuoteAllFields = true
+                TrimOptions = TrimOptions.Trim
             };
 
             using (var reader = new StreamReader(_fileOrig))
@@ -123,9 +121,9 @@ namespace WindowsFormsApp1
             {
                 var result = new DataTable();
 
-                if (csv.ReadHeader())
+                if (csv.Read() && csv.ReadHeader())
                 {
-                    var headers = csv.FieldHeaders;
+                    var headers = csv.Context.HeaderRecord;
                     foreach (var h in headers)
                     {
                         // Header names are upper-cased in the table, but each record is still read
@@ -490,7 +488,7 @@ namespace WindowsFormsApp1
                 // The raw code is written first, so a row whose code has no translation still
                 // carries the code from the file.
                 row[_AMRCLOUD_ORGANISM_COLUMN] = organismCode;
-                if (orgFiltered.TryGetValue(organismCode, out var orgCode))
+                if (orgFiltered.TryGetValue(organismCode.ToUpper(), out var orgCode))
                 {
                     codingOrganismsInfo.AddReplacement(new KeyValuePair<string, string>(organismCode, orgCode));
                     row[_AMRCLOUD_ORGANISM_COLUMN] = orgCode;

@@ -10,7 +10,7 @@ namespace GarraZo.Tools
 {
     /// <summary>
     /// Static store for the organism, antibiotic and answer-replacement dictionaries, kept in a
-    /// local LiteDB file and cached in memory after first read.
+    /// local LiteDB file and cached in memory after first read, until the next write.
     /// </summary>
     public static class DbTools
     {
@@ -43,8 +43,6 @@ namespace GarraZo.Tools
         /// </summary>
         public static void FillDictionary()
         {
-	        // Reading the property also fills its cache, so a collection imported below stays
-	        // invisible through that property until the process restarts.
 	        if (Antibiotics.Count == 0)
 	        {
 		        var fileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), ANTIBIOTICS_DICT);
@@ -257,13 +255,14 @@ namespace GarraZo.Tools
         {
             using (var db = new LiteDatabase(DB_NAME))
             {
-                LiteCollection<DictItem> col = db.GetCollection<DictItem>(collection);
+                ILiteCollection<DictItem> col = db.GetCollection<DictItem>(collection);
 
                 if (isTruncate)
-			        col.Delete(o => !string.IsNullOrEmpty(o.Id));
+			        col.DeleteMany(o => !string.IsNullOrEmpty(o.Id));
                 col.InsertBulk(items);
                 col.EnsureIndex(x => x.Id);
             }
+            _organisms = null; _antibiotics = null; _abReplace = null;
         }
 
         public static List<DictItem> Load(string collection)
@@ -286,6 +285,7 @@ namespace GarraZo.Tools
 		        var col = db.GetCollection<DictItem>(collection);
 		        col.Upsert(items);
 	        }
+	        _organisms = null; _antibiotics = null; _abReplace = null;
         }
         
         public static void Delete(ICollection<string> ids, string collection)
@@ -293,8 +293,9 @@ namespace GarraZo.Tools
 	        using (var db = new LiteDatabase(DB_NAME))
 	        {
 		        var col = db.GetCollection<DictItem>(collection);
-				col.Delete(o => ids.Contains(o.Id));
+				col.DeleteMany(o => ids.Contains(o.Id));
 	        }
+	        _organisms = null; _antibiotics = null; _abReplace = null;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace WindowsFormsApp1.Tools
         /// <summary>
         /// Keeps digits, '.' and ','; for example "12,5 mg" becomes "12,5".
         /// </summary>
-        public static string OnlyNumbers(string str)
+        public static string OnlyNumbers(this string str)
         {
             var allowedChars = "01234567890.,";
             return new string(

@@ -26,8 +26,6 @@ namespace WindowsFormsApp1.Tools
         private static readonly Dictionary<string, string> ColumnFormats = new Dictionary<string, string>() { { "Created", "yyyy-mm-dd HH:mm:ss" }, { "Updated", "yyyy-mm-dd HH:mm:ss" }, { "LOT NUMBER", "" }, { "BAR CODE", "" } };
         public static byte[] ToExcel<T>(ICollection<T> items)
         {
-            // EPPlus refuses to create a package until LicenseContext is set.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (var p = new ExcelPackage())
             {
                 var ws = p.Workbook.Worksheets.Add("Data");
@@ -37,9 +35,8 @@ namespace WindowsFormsApp1.Tools
             }
         }
 
-        public static byte[] ToExcel(DataTable dt, string name = "Data", int colIndex = 0, int rowIndex = 0)
+        public static byte[] ToExcel(this DataTable dt, string name = "Data", int colIndex = 0, int rowIndex = 0)
         {
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (var p = new ExcelPackage())
             {
                 var worksheet = p.Workbook.Worksheets.Add(name);
