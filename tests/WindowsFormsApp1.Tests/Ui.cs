@@ -1,5 +1,6 @@
 using GarraZo.Tools;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -29,24 +30,42 @@ namespace WindowsFormsApp1.Tests
             AntibioticsAfterStart = DbTools.Antibiotics.Keys.ToList();
         }
 
-        /// <summary>Runs the body on an STA thread with a message loop context; closes its windows after.</summary>
+        /// <summary>
+        /// Runs the body on the one UI thread of the tests (Mono's WinForms posts to the thread of
+        /// its first window) and closes the windows it left open.
+        /// </summary>
         public static void Run(Action body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Bodies.Add(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 try { body(); }
                 catch (Exception e) { error = e; }
                 finally
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    done.Set();
                 }
+            });
+            if (!done.Wait(TimeSpan.FromSeconds(90))) throw new TimeoutException("The UI did not finish in time");
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        static readonly BlockingCollection<Action> Bodies = StartUiThread();
+
+        static BlockingCollection<Action> StartUiThread()
+        {
+            var bodies = new BlockingCollection<Action>();
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+                foreach (var body in bodies.GetConsumingEnumerable()) body();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(60))) throw new TimeoutException("The UI did not finish in time");
-            if (error != null) throw new Exception(error.Message, error);
+            return bodies;
         }
 
         /// <summary>Pumps messages until the condition holds; throws after the time given.</summary>
