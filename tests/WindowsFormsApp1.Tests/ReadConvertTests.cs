@@ -45,20 +45,20 @@ namespace WindowsFormsApp1.Tests
             return Ui.All<TextBox>(Ui.Open<ResultForm>()).First().Text;
         }
 
-        /// <summary>The cells of the first sheet as text, a row each, the header first.</summary>
-        internal static List<string[]> Sheet(string path)
+        /// <summary>The values of the first sheet, a row each, the header first; "" for an empty cell.</summary>
+        internal static List<object[]> Sheet(string path)
         {
             using (var package = new ExcelPackage(new FileInfo(path)))
             {
                 var sheet = package.Workbook.Worksheets[1];
                 return Enumerable.Range(1, sheet.Dimension.End.Row)
-                    .Select(r => Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[r, c].Value?.ToString() ?? "").ToArray())
+                    .Select(r => Enumerable.Range(1, sheet.Dimension.End.Column).Select(c => sheet.Cells[r, c].Value ?? "").ToArray())
                     .ToList();
             }
         }
 
-        static string[] Column(List<string[]> sheet, string name) =>
-            sheet.Skip(1).Select(row => row[System.Array.IndexOf(sheet[0], name)]).ToArray();
+        static string[] Column(List<object[]> sheet, string name) =>
+            sheet.Skip(1).Select(row => row[System.Array.IndexOf(sheet[0], name)].ToString()).ToArray();
 
         [Fact]
         public void OpenAndReadShowTheFileInTheGrid()
@@ -116,7 +116,7 @@ namespace WindowsFormsApp1.Tests
                 Assert.Single(result.Split('\n'), o => o.Contains("No translation has been found for organism [XYZ]"));
 
                 var sheet = Sheet(Path.Combine("Converted", "convert.xlsx"));
-                Assert.Equal(new[] { "BAR CODE", "ORGANISM CODE", "Ampicillin_mic", "AM-INTERP", "Trimethoprim/Sulfamethoxazole_mic",
+                Assert.Equal(new object[] { "BAR CODE", "ORGANISM CODE", "Ampicillin_mic", "AM-INTERP", "Trimethoprim/Sulfamethoxazole_mic",
                     "FAMILY-ESBL-1", "FAMILY-ESBL-2", "AMRCLOUD_ID", "AMRCLOUD_ORGANISM_ID", "AMRCLOUD_MARKER_ESBL" }, sheet[0]);
                 Assert.Equal(new[] { "<=1", "16", "2", "4" }, Column(sheet, "Trimethoprim/Sulfamethoxazole_mic"));
                 Assert.Equal(new[] { "Escherichia coli", "Klebsiella pneumoniae", "xyz", "xyz" }, Column(sheet, "AMRCLOUD_ORGANISM_ID"));

@@ -1,3 +1,4 @@
+using GarraZo.Models;
 using GarraZo.Tools;
 using Xunit;
 
@@ -18,6 +19,22 @@ namespace WindowsFormsApp1.Tests
                 form.Show();
                 Assert.Equal("AMRcloud to Vitek Converter", form.Text);
             });
+        }
+
+        [Fact]
+        public void UsersEntryWinsOverTheGlobalOneFromTheNextRead()
+        {
+            Assert.Equal("Gentamicin", DbTools.Antibiotics["GM"]);
+            DbTools.Modify(new[] { new DictItem("GM", "Gentamicin (user)") }, "CustomAb");
+            try
+            {
+                Assert.Equal("Gentamicin (user)", DbTools.Antibiotics["GM"]);
+            }
+            finally
+            {
+                DbTools.Delete(new[] { "GM" }, "CustomAb");
+            }
+            Assert.Equal("Gentamicin", DbTools.Antibiotics["GM"]);
         }
     }
 }
