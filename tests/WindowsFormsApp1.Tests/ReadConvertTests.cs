@@ -18,13 +18,13 @@ namespace WindowsFormsApp1.Tests
             "B3,xyz,Dan,P4,L4,4,S,80,,"
         };
 
-        /// <summary>Opens the file through File &gt; Open Vitek file, picks the separator and presses Read File.</summary>
+        /// <summary>Opens the file through the ribbon's Open File, picks the separator and presses Read File.</summary>
         internal static MainForm Read(string path, string separator = "Comma (,)")
         {
             var form = new MainForm();
             form.Show();
             Ui.Answer(path, "Open");
-            Ui.Menu(form, "File", "Open Vitek file").PerformClick();
+            Ui.Find<Button>(form, "Open File").PerformClick();
             Ui.Find<RadioButton>(form, separator).PerformClick();
             Ui.Find<Button>(form, "Read File").PerformClick();
             Ui.Until(() => !Status(form).Contains("Columns: 0."));

@@ -24,6 +24,7 @@ namespace WindowsFormsApp1.Tests
         [Fact]
         public void UsersEntryWinsOverTheGlobalOneFromTheNextRead()
         {
+            Assert.Contains("GM", Ui.AntibioticsAfterStart);
             Assert.Equal("Gentamicin", DbTools.Antibiotics["GM"]);
             DbTools.Modify(new[] { new DictItem("GM", "Gentamicin (user)") }, "CustomAb");
             try
