@@ -22,7 +22,6 @@ namespace System.Windows.Forms
         internal event Action Changed;
 
         protected override void InsertItem(int index, RibbonItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
 
