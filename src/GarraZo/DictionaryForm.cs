@@ -112,6 +112,8 @@ namespace GarraZo
 
             var insertUpdateList = new List<DictItem>();
 
+            // The grid's pending edit is ended first, so that GetChanges sees it.
+            _bindSource.EndEdit();
             // GetChanges returns null when nothing was added, edited or deleted. It must run
             // before AcceptChanges, which clears the row states read here.
             var updates = _table.GetChanges();
@@ -138,7 +140,6 @@ namespace GarraZo
             // Row states are accepted before the database calls, and Reload afterwards rebuilds
             // the table from what the database holds.
             _table.AcceptChanges();
-            _bindSource.EndEdit();
 
             // Delete must run before Modify. Delete removes by key only, so if it ran second, an
             // edited row that kept its key would lose the value just written. Distinct lists a key
@@ -174,6 +175,7 @@ namespace GarraZo
                 // WriteAllBytes replaces any existing file at this path.
                 System.IO.File.WriteAllBytes(sFileDialog.FileName, data);
             }
+            sFileDialog.Dispose();
         }
 
         private void rbtnRefresh_Click(object sender, EventArgs e) => Reload();
@@ -188,6 +190,7 @@ namespace GarraZo
 
             var insertUpdateList = new List<DictItem>();
 
+            _bindSource.EndEdit();
             var updates = _table.GetChanges();
 
             if (updates != null)
@@ -206,7 +209,6 @@ namespace GarraZo
                 }
 
             _table.AcceptChanges();
-            _bindSource.EndEdit();
 
             if (deleteList.Count > 0)
                 DbTools.Delete(deleteList.Select(o => o.Id).Distinct().ToList(), MODE.ToString());
@@ -248,6 +250,7 @@ namespace GarraZo
 
                 System.IO.File.WriteAllBytes(sFileDialog.FileName, data);
             }
+            sFileDialog.Dispose();
         }
 
         private void ribbonButton1_DropDownItemClicked(object sender, RibbonItemEventArgs e)
@@ -261,6 +264,7 @@ namespace GarraZo
 
             var insertUpdateList = new List<DictItem>();
 
+            _bindSource.EndEdit();
             var updates = _table.GetChanges();
 
             if (updates != null)
@@ -279,7 +283,6 @@ namespace GarraZo
                 }
 
             _table.AcceptChanges();
-            _bindSource.EndEdit();
 
             if (deleteList.Count > 0)
                 DbTools.Delete(deleteList.Select(o => o.Id).Distinct().ToList(), MODE.ToString());
@@ -321,6 +324,7 @@ namespace GarraZo
 
                 System.IO.File.WriteAllBytes(sFileDialog.FileName, data);
             }
+            sFileDialog.Dispose();
         }
 
         //number row headers for better look

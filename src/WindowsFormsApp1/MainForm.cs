@@ -585,7 +585,12 @@ namespace WindowsFormsApp1
         }
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            // A job that threw has no result to read, so its error is shown instead.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (!e.Cancelled)
             {
                 // The same completion handler serves both jobs, and the type of the result decides
                 // whether it was a conversion or a read.
@@ -611,17 +616,18 @@ namespace WindowsFormsApp1
         }
 
         /// <summary>
-        /// ProgressChanged is raised on the UI thread, so the progress bar can be set here.
+        /// ProgressChanged is raised on the UI thread, so the status text and the progress bar can
+        /// be set here.
         /// </summary>
         void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            toolStripStatusLabel1.Text = (string)e.UserState;
             toolStripProgressBar1.Value = e.ProgressPercentage;
         }
 
         void worker_ReportProgress(string text, int value)
         {
-            toolStripStatusLabel1.Text = text;
-            _worker.ReportProgress(value);
+            _worker.ReportProgress(value, text);
         }
 
         void worker_RunConvert(object sender, DoWorkEventArgs e)
@@ -637,7 +643,7 @@ namespace WindowsFormsApp1
 
         private void convertFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            StartConvert();
+            ribbonButtonTransform_Click(sender, e);
         }
 
         private void usersOrganismsToolStripMenuItem_Click(object sender, EventArgs e)

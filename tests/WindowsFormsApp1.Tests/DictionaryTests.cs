@@ -35,6 +35,9 @@ namespace WindowsFormsApp1.Tests
                 Ui.Find<Button>(form, "Import").PerformClick();
                 Assert.Contains("IMP1", Keys(form));
                 Assert.Contains(DbTools.Load("CustomOrg"), o => o.Id == "IMP2" && o.Value == "Second");
+                Ui.Answer("IMP1\tAgain", "OK");
+                Ui.Find<Button>(form, "Import").PerformClick();
+                Assert.Contains(DbTools.Load("CustomOrg"), o => o.Id == "IMP1" && o.Value == "Again");
 
                 var count = DbTools.Load("CustomOrg").Count;
                 Ui.Answer("", "OK");
@@ -65,7 +68,11 @@ namespace WindowsFormsApp1.Tests
                 var form = Open("User's antibiotics");
                 var table = Table(form);
                 table.Rows.Add("SAV3", "three");
-                var changed = table.AsEnumerable().Single(o => o.Field<string>("Key") == "SAV1");
+                // The changed row is still being edited in the grid when Save is pressed.
+                var source = (BindingSource)Ui.All<DataGridView>(form).First().DataSource;
+                source.Position = source.Find("Key", "SAV1");
+                var changed = (DataRowView)source.Current;
+                changed.BeginEdit();
                 changed["Key"] = "SAV4";
                 changed["Value"] = "four";
                 table.AsEnumerable().Single(o => o.Field<string>("Key") == "SAV2").Delete();

@@ -84,6 +84,7 @@ namespace WindowsFormsApp1.Tests
         {
             var semicolon = Ui.File("semicolon.csv", "bar code;organism code;am-mic", "B1;eco;4");
             var empty = Ui.File("header.csv", Vitek[0]);
+            var twice = Ui.File("twice.csv", "BAR CODE,bar code", "B1,B2");
             Ui.Run(() =>
             {
                 var form = Read(semicolon, "Semicolon (;)");
@@ -95,6 +96,15 @@ namespace WindowsFormsApp1.Tests
                 Assert.Equal($"Rows: 0. Columns: 10. File: {empty}", Status(form));
                 Assert.False(Ui.Find<Button>(form, "Convert").Enabled);
                 Assert.False(((ToolStripMenuItem)form.MainMenuStrip.Items[1]).Enabled);
+
+                form = new MainForm();
+                form.Show();
+                Ui.Answer(twice, "Open");
+                Ui.Find<Button>(form, "Open File").PerformClick();
+                var caption = Ui.Answer(null, "OK");
+                Ui.Find<Button>(form, "Read File").PerformClick();
+                Ui.Until(() => caption() != null);
+                Assert.Equal("Error", caption());
             });
         }
 
@@ -142,6 +152,9 @@ namespace WindowsFormsApp1.Tests
                 var form = Read(path);
                 var caption = Ui.Answer(null, "OK");
                 Ui.Find<Button>(form, "Convert").PerformClick();
+                Assert.Equal("Error", caption());
+                caption = Ui.Answer(null, "OK");
+                Ui.Menu(form, "File", "Convert File").PerformClick();
                 Assert.Equal("Error", caption());
                 Assert.False(File.Exists(Path.Combine("Converted", "noid.xlsx")));
             });

@@ -26,7 +26,7 @@ namespace WindowsFormsApp1.Tests
         [Fact]
         public void SaveToExcelWritesThePreviewTableToTmp()
         {
-            var path = Ui.File("save.csv", Lines);
+            var path = Ui.File("save.csv", Lines.Concat(new[] { "B3,xyz,8,10.0" }).ToArray());
             Ui.Run(() =>
             {
                 var form = ReadConvertTests.Read(path);
@@ -38,7 +38,20 @@ namespace WindowsFormsApp1.Tests
                 Assert.Equal(new object[] { "BAR CODE", "ORGANISM CODE", "AM-MIC", "COUNT" }, sheet[0]);
                 Assert.Equal(new object[] { "B1", "eco", "<=2", 12d }, sheet[1]);
                 Assert.Equal(new object[] { "B2", "kpn", 4d, 0.5 }, sheet[2]);
+                Assert.Equal(new object[] { "B3", "xyz", 8d, 10d }, sheet[3]);
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles("Tmp", "*.xlsx").Except(before).Single())))
+                    Assert.Equal("0", package.Workbook.Worksheets[1].Cells[4, 4].Style.Numberformat.Format);
             });
+        }
+
+        [Fact]
+        public void ExportDataTableInCsvWritesTheNamedFile()
+        {
+            var table = Tools.CsvTools.CsvToDataTable(string.Join("\n", Lines), ",");
+            var path = Path.Combine(Ui.Folder, "export.csv");
+            var text = Tools.CsvTools.ExportDataTableInCsv(table, path);
+            Assert.Equal(text, File.ReadAllText(path));
+            Assert.StartsWith("BAR CODE;ORGANISM CODE;AM-MIC;COUNT", text);
         }
     }
 }

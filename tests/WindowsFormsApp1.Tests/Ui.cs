@@ -24,6 +24,8 @@ namespace WindowsFormsApp1.Tests
 
         static Ui()
         {
+            // A window's control touched from a worker thread then throws, as on Windows under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Directory.CreateDirectory(Folder);
             Directory.SetCurrentDirectory(Folder);
             DbTools.FillDictionary();

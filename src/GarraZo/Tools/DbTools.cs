@@ -166,8 +166,8 @@ namespace GarraZo.Tools
 						        // are skipped silently.
 						        if (answerItems.Length == 2)
 						        {
-							        // A repeated answer code within one entry makes Add throw.
-							        answerDict.Add(answerItems[0].Trim(), answerItems[1].Trim());
+							        // A repeated answer code within one entry keeps its last value.
+							        answerDict[answerItems[0].Trim()] = answerItems[1].Trim();
 						        }
 					        }
 							        
@@ -187,7 +187,7 @@ namespace GarraZo.Tools
 						        var answerItems = strAnswerItem.Split("=".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 						        if (answerItems.Length == 2)
 						        {
-							        answerDict.Add(answerItems[0].Trim(), answerItems[1].Trim());
+							        answerDict[answerItems[0].Trim()] = answerItems[1].Trim();
 						        }
 					        }
 							        
@@ -248,8 +248,8 @@ namespace GarraZo.Tools
         }
 
         /// <summary>
-        /// Without truncation the items are appended, so importing the same file twice stores
-        /// duplicate Ids.
+        /// Without truncation the items are added, and a key the collection already holds takes
+        /// the imported value.
         /// </summary>
         public static void Import(ICollection<DictItem> items, string collection, bool isTruncate = false)
         {
@@ -259,7 +259,7 @@ namespace GarraZo.Tools
 
                 if (isTruncate)
 			        col.DeleteMany(o => !string.IsNullOrEmpty(o.Id));
-                col.InsertBulk(items);
+                col.Upsert(items);
                 col.EnsureIndex(x => x.Id);
             }
             _organisms = null; _antibiotics = null; _abReplace = null;

@@ -56,6 +56,7 @@ namespace WindowsFormsApp1.Tools
                 var fields = dr.ItemArray.Select(field => field.ToString().Replace("\r\n", " ").Replace(";",","));
                 sb.AppendLine(string.Join(";", fields));
             }
+            System.IO.File.WriteAllText(name, sb.ToString());
             return sb.ToString();
         }
 

@@ -40,7 +40,7 @@ namespace WindowsFormsApp1.Tools
             using (var p = new ExcelPackage())
             {
                 var worksheet = p.Workbook.Worksheets.Add(name);
-                FillInfo(worksheet, dt);
+                FillInfo(worksheet, dt, colIndex, rowIndex);
                 return p.GetAsByteArray();
             }
         }
@@ -76,10 +76,11 @@ namespace WindowsFormsApp1.Tools
             header.Style.Font.Name = "Arial";
         }
 
-        private static void FillInfo(ExcelWorksheet ws, DataTable dt)
+        private static void FillInfo(ExcelWorksheet ws, DataTable dt, int colIndex, int rowIndex)
         {
-            // EPPlus cells are 1-based; row 1 holds headers, so data starts at row 2.
-            int col = 1, row = 1;
+            // EPPlus cells are 1-based; the headers take the first row after rowIndex, and the
+            // data starts on the row below them.
+            int col = 1 + colIndex, row = 1 + rowIndex;
             foreach (DataColumn dc in dt.Columns)
             {
                 var header = ws.Cells[row, col];
@@ -99,7 +100,7 @@ namespace WindowsFormsApp1.Tools
 
             foreach (DataRow dr in dt.Rows)
             {
-                col = 1;
+                col = 1 + colIndex;
                 row++;
                 foreach (DataColumn dc in dt.Columns)
                 {
@@ -124,12 +125,14 @@ namespace WindowsFormsApp1.Tools
                             if (double.TryParse(dr[dc.ColumnName].ToString(), out dbl))
                             {
                                 // Counts digits after the point in the invariant text, for example
-                                // 3.25 gives "3.25", 2 digits, format "0.00".
-                                var afterDecimalPoints = dbl.ToString(CultureInfo.InvariantCulture).Substring(dbl.ToString(CultureInfo.InvariantCulture).IndexOf(".") + 1).Length;
+                                // 3.25 gives "3.25", 2 digits, format "0.00"; 10.0 gives "10",
+                                // no point and format "0".
+                                var invariant = dbl.ToString("0.###############", CultureInfo.InvariantCulture);
+                                var afterDecimalPoints = invariant.Contains(".") ? invariant.Substring(invariant.IndexOf(".") + 1).Length : 0;
 
                                 var pounds = new string('0', afterDecimalPoints);
                                 cell.Value = dbl;
-                                cell.Style.Numberformat.Format = $"0.{pounds}";
+                                cell.Style.Numberformat.Format = $"0.{pounds}".TrimEnd('.');
                             }
                             else
                             {
