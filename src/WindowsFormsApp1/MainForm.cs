@@ -643,7 +643,9 @@ namespace WindowsFormsApp1
 
         private void convertFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ribbonButtonTransform_Click(sender, e);
+            // With a file open, the ribbon's Convert first checks the picked columns.
+            if (string.IsNullOrEmpty(_fileOrig)) StartConvert();
+            else ribbonButtonTransform_Click(sender, e);
         }
 
         private void usersOrganismsToolStripMenuItem_Click(object sender, EventArgs e)

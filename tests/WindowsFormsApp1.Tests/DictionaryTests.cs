@@ -62,12 +62,13 @@ namespace WindowsFormsApp1.Tests
         [Fact]
         public void SaveStoresAddedChangedAndDeletedRows()
         {
-            DbTools.Modify(new[] { new DictItem("SAV1", "one"), new DictItem("SAV2", "two") }, "CustomAb");
             Ui.Run(() =>
             {
+                DbTools.Modify(new[] { new DictItem("SAV1", "one"), new DictItem("SAV2", "two") }, "CustomAb");
                 var form = Open("User's antibiotics");
                 var table = Table(form);
                 table.Rows.Add("SAV3", "three");
+                table.Rows.Add("", "");
                 // The changed row is still being edited in the grid when Save is pressed.
                 var source = (BindingSource)Ui.All<DataGridView>(form).First().DataSource;
                 source.Position = source.Find("Key", "SAV1");

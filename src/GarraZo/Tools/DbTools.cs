@@ -276,14 +276,15 @@ namespace GarraZo.Tools
         }
         
         /// <summary>
-        /// Upserts by document id, inserting items the collection does not already hold.
+        /// Upserts by document id, inserting items the collection does not already hold; an item
+        /// with an empty key, such as a blank grid row, is left out, as Parse leaves out such lines.
         /// </summary>
         public static void Modify(ICollection<DictItem> items, string collection)
         {
 	        using (var db = new LiteDatabase(DB_NAME))
 	        {
 		        var col = db.GetCollection<DictItem>(collection);
-		        col.Upsert(items);
+		        col.Upsert(items.Where(o => !string.IsNullOrEmpty(o.Id)));
 	        }
 	        _organisms = null; _antibiotics = null; _abReplace = null;
         }
