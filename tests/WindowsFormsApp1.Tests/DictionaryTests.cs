@@ -68,7 +68,7 @@ namespace WindowsFormsApp1.Tests
                 var form = Open("User's antibiotics");
                 var table = Table(form);
                 table.Rows.Add("SAV3", "three");
-                table.Rows.Add("", "");
+                table.Rows.Add("", ""); // a blank row, which is left out
                 // The changed row is still being edited in the grid when Save is pressed.
                 var source = (BindingSource)Ui.All<DataGridView>(form).First().DataSource;
                 source.Position = source.Find("Key", "SAV1");

@@ -78,8 +78,8 @@ namespace WindowsFormsApp1.Tools
 
         private static void FillInfo(ExcelWorksheet ws, DataTable dt, int colIndex, int rowIndex)
         {
-            // EPPlus cells are 1-based; the headers take the first row after rowIndex, and the
-            // data starts on the row below them.
+            // EPPlus cells are 1-based; the headers go on row 1 + rowIndex, from column
+            // 1 + colIndex, and the data starts on the row below them.
             int col = 1 + colIndex, row = 1 + rowIndex;
             foreach (DataColumn dc in dt.Columns)
             {
