@@ -34,12 +34,13 @@ namespace WindowsFormsApp1.Tests
                 // Opening the file afterwards is the desktop's part: Mono's shell-open refuses it.
                 try { Ui.Menu(form, "Table", "Save to Excel").PerformClick(); }
                 catch (System.ComponentModel.Win32Exception) { }
-                var sheet = ReadConvertTests.Sheet(Directory.GetFiles("Tmp", "*.xlsx").Except(before).Single());
+                var saved = Directory.GetFiles("Tmp", "*.xlsx").Except(before).Single();
+                var sheet = ReadConvertTests.Sheet(saved);
                 Assert.Equal(new object[] { "BAR CODE", "ORGANISM CODE", "AM-MIC", "COUNT" }, sheet[0]);
                 Assert.Equal(new object[] { "B1", "eco", "<=2", 12d }, sheet[1]);
                 Assert.Equal(new object[] { "B2", "kpn", 4d, 0.5 }, sheet[2]);
                 Assert.Equal(new object[] { "B3", "xyz", 8d, 10d }, sheet[3]);
-                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(Directory.GetFiles("Tmp", "*.xlsx").Except(before).Single())))
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(saved)))
                     Assert.Equal("0", package.Workbook.Worksheets[1].Cells[4, 4].Style.Numberformat.Format);
             });
         }
