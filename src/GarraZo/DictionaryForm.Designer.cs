@@ -176,7 +176,7 @@ namespace GarraZo
             this.ribbonButtonReload.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButtonReload.SmallImage")));
             this.ribbonButtonReload.Text = "Reload";
             this.ribbonButtonReload.Click += new System.EventHandler(this.btnReload_Click);
-            this.ribbonButtonReload.DropDownItemClicked += new System.Windows.Forms.RibbonButton.RibbonItemEventHandler(this.ribbonButton1_DropDownItemClicked);
+            this.ribbonButtonReload.DropDownItemClicked += new System.Windows.Forms.RibbonButton.RibbonItemEventHandler(this.ribbonButtonReload_DropDownItemClicked);
             // 
             // ribbonButtonSave
             // 
@@ -186,7 +186,7 @@ namespace GarraZo
             this.ribbonButtonSave.Name = "ribbonButtonSave";
             this.ribbonButtonSave.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButtonSave.SmallImage")));
             this.ribbonButtonSave.Text = "Save";
-            this.ribbonButtonSave.Click += new System.EventHandler(this.ribbonButton4_Click);
+            this.ribbonButtonSave.Click += new System.EventHandler(this.ribbonButtonSave_Click);
             // 
             // ribbonPanel3
             // 

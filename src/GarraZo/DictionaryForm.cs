@@ -181,7 +181,7 @@ namespace GarraZo
         private void rbtnRefresh_Click(object sender, EventArgs e) => Reload();
 
         /// <summary>
-        /// Same steps as btnSave_Click and ribbonButton4_Click; a change to one save handler
+        /// Same steps as btnSave_Click and ribbonButtonSave_Click; a change to one save handler
         /// belongs in all three.
         /// </summary>
         private void rbtnSave_Click(object sender, EventArgs e)
@@ -253,12 +253,12 @@ namespace GarraZo
             sFileDialog.Dispose();
         }
 
-        private void ribbonButton1_DropDownItemClicked(object sender, RibbonItemEventArgs e)
+        private void ribbonButtonReload_DropDownItemClicked(object sender, RibbonItemEventArgs e)
         {
             Reload();
         }
 
-        private void ribbonButton4_Click(object sender, EventArgs e)
+        private void ribbonButtonSave_Click(object sender, EventArgs e)
         {
             var deleteList = new List<DictItem>();
 
