@@ -464,9 +464,9 @@ namespace WindowsFormsApp1
             var orgFiltered = organisms.Where(o => organismCodes.Contains(o.Key))
                 .ToDictionary(o => o.Key, y => y.Value);
             // Each untranslated organism code gives one warning, no matter how many rows use it.
-            foreach (var uqCd in organismCodes.Except(orgFiltered.Keys).Distinct().ToList())
+            foreach (var untranslatedCode in organismCodes.Except(orgFiltered.Keys).Distinct().ToList())
             {
-                result.Warnings.Add($"No translation has been found for organism [{uqCd}]");
+                result.Warnings.Add($"No translation has been found for organism [{untranslatedCode}]");
             }
 
             // replaces MIC, add new converted codes
@@ -594,19 +594,16 @@ namespace WindowsFormsApp1
             {
                 // The same completion handler serves both jobs, and the type of the result decides
                 // whether it was a conversion or a read.
-                if (e.Result is VitekFileConvertResultResource)
+                if (e.Result is VitekFileConvertResultResource convertResult)
                 {
+                    toolStripStatusLabel1.Text = convertResult.IsSuccess ? $"SUCCESS. Warnings: {convertResult.Warnings.Count}. Converted file: {convertResult.ConverterFile}" : $"FAIL. Errors: {convertResult.Errors.Count}";
 
-                    var e2 = e.Result as VitekFileConvertResultResource;
-                    toolStripStatusLabel1.Text = e2.IsSuccess ? $"SUCCESS. Warnings: {e2.Warnings.Count}. Converted file: {e2.ConverterFile}" : $"FAIL. Errors: {e2.Errors.Count}";
-
-                    var form = new ResultForm(e2);
+                    var form = new ResultForm(convertResult);
                     form.Show();
                 }
-                else if (e.Result is DataTable)
+                else if (e.Result is DataTable table)
                 {
-                    var e2 = e.Result as DataTable;
-                    UpdateTableInterface(e2);
+                    UpdateTableInterface(table);
                 }
             }
             else
