@@ -23,8 +23,8 @@ namespace WindowsFormsApp1.Tools
         public static string ExportDataTableInCsv(DataTable table)
         {
             // Ticks are appended so two exports within the same second still get distinct names.
-            var result = $"DATATABLE_{DATE_TO_STRING}_{DateTime.Now.Ticks}.csv";
-            return ExportDataTableInCsv(table, result);
+            var name = $"DATATABLE_{DATE_TO_STRING}_{DateTime.Now.Ticks}.csv";
+            return ExportDataTableInCsv(table, name);
         }
 
         /// <summary>

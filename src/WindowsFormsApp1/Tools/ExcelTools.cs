@@ -130,9 +130,9 @@ namespace WindowsFormsApp1.Tools
                                 var invariant = dbl.ToString("0.###############", CultureInfo.InvariantCulture);
                                 var afterDecimalPoints = invariant.Contains(".") ? invariant.Substring(invariant.IndexOf(".") + 1).Length : 0;
 
-                                var pounds = new string('0', afterDecimalPoints);
+                                var zeros = new string('0', afterDecimalPoints);
                                 cell.Value = dbl;
-                                cell.Style.Numberformat.Format = $"0.{pounds}".TrimEnd('.');
+                                cell.Style.Numberformat.Format = $"0.{zeros}".TrimEnd('.');
                             }
                             else
                             {
@@ -155,10 +155,9 @@ namespace WindowsFormsApp1.Tools
         /// </summary>
         private static string GetStringFormatForColumn(string columnName)
         {
-            var result = string.Empty;
             if (ColumnFormats.ContainsKey(columnName))
                 return ColumnFormats[columnName];
-            return result;
+            return string.Empty;
         }
     }
 }
